@@ -9,10 +9,10 @@ namespace ASP {
     using System.Web.UI.WebControls;
     using System.Web.UI.WebControls.WebParts;
     using System.Web.UI.HtmlControls;
-    using BRARENEX.Web.Common;
+    using HC.Web.Common;
 
     
-    public class _Page_Views_Invoice_GetInvoiceItemDetails_cshtml : System.Web.Mvc.WebViewPage<BRARENEX.Web.Models.BillingConfig.InvoiceItemTaxDetailsModel> {
+    public class _Page_Views_Invoice_GetInvoiceItemDetails_cshtml : System.Web.Mvc.WebViewPage<HC.Web.Models.BillingConfig.InvoiceItemTaxDetailsModel> {
         public _Page_Views_Invoice_GetInvoiceItemDetails_cshtml() {
         }
         protected global_asax ApplicationInstance {
@@ -28,7 +28,7 @@ namespace ASP {
 
 
 
-    if(ViewBag.InvoiceItemType.Contains("manual"))
+    if(ViewBag.InvoiceItemType.Contains("Manual"))
     {
         invoiceItemType =  ViewBag.Description;
     }
@@ -49,14 +49,14 @@ namespace ASP {
         }
     }
 
-    ((BRARENEX.Web.Models.Shared.TemplateModel)(Model)).Title = BRARENEX.Web.Common.Localizer.T(Html, "invoice-details", "ItemDetails") + " for '" + invoiceItemType + "'";
+    ((HC.Web.Models.Shared.TemplateModel)(Model)).Title = HC.Web.Common.Localizer.T(Html, "invoice-details", "ItemDetails") + " for '" + invoiceItemType + "'";
 
     var applicationPath = "GetInvoiceItemDetails";
-    ((BRARENEX.Web.Models.Shared.TemplateModel)(Model)).BredCrums = BRARENEX.Web.Common.BillingBCManager.GetBC(applicationPath, false);
+    ((HC.Web.Models.Shared.TemplateModel)(Model)).BredCrums = HC.Web.Common.BillingBCManager.GetBC(applicationPath, false);
 
-    BRARENEX.Web.Models.User.BillingProfileModel billingProfile = (BRARENEX.Web.Models.User.BillingProfileModel)ViewBag.billingProfiledetail;
+    HC.Web.Models.User.BillingProfileModel billingProfile = (HC.Web.Models.User.BillingProfileModel)ViewBag.billingProfiledetail;
 
-    string billingCurrency = BRARENEX.Web.Common.SessionObjects.UserBillingEnabled ? BRARENEX.Web.Common.SessionObjects.BillingCurrencySymbol : BRARENEX.Web.Common.SessionObjects.OwnerBillingCurrencySymbol;
+    string billingCurrency = HC.Web.Common.SessionObjects.UserBillingEnabled ? HC.Web.Common.SessionObjects.BillingCurrencySymbol : HC.Web.Common.SessionObjects.OwnerBillingCurrencySymbol;
     decimal totalTax = 0.0M;
 
 #line default
@@ -67,14 +67,14 @@ namespace ASP {
             this.WriteLiteral("    ");
             
             #line 57 "..\..\Views\Invoice\GetInvoiceItemDetails.cshtml"
-Write(SharedHelpers.RenderDetailRow(BRARENEX.Web.Common.Localizer.T(Html, "invoice-details", "ItemPrice"), billingCurrency + ViewBag.SubAmount));
+Write(SharedHelpers.RenderDetailRow(HC.Web.Common.Localizer.T(Html, "invoice-details", "ItemPrice"), billingCurrency + ViewBag.SubAmount));
 
 #line default
 #line hidden
             this.WriteLiteral("\r\n");
             
             #line 58 "..\..\Views\Invoice\GetInvoiceItemDetails.cshtml"
-    if (!ViewBag.InvoiceItemType.Contains("Setup") && !ViewBag.InvoiceItemType.Contains("manual"))
+    if (!ViewBag.InvoiceItemType.Contains("Setup") && !ViewBag.InvoiceItemType.Contains("Manual"))
     {
         
 
@@ -82,13 +82,13 @@ Write(SharedHelpers.RenderDetailRow(BRARENEX.Web.Common.Localizer.T(Html, "invoi
 #line hidden
             
             #line 60 "..\..\Views\Invoice\GetInvoiceItemDetails.cshtml"
-   Write(SharedHelpers.RenderDetailRow(BRARENEX.Web.Common.Localizer.T(Html, "invoice-details", "FromDate"), ViewBag.FromDate.ToString()));
+   Write(SharedHelpers.RenderDetailRow(HC.Web.Common.Localizer.T(Html, "invoice-details", "FromDate"), ViewBag.FromDate.ToString()));
 
 #line default
 #line hidden
             
             #line 61 "..\..\Views\Invoice\GetInvoiceItemDetails.cshtml"
-   Write(SharedHelpers.RenderDetailRow(BRARENEX.Web.Common.Localizer.T(Html, "invoice-details", "ToDate"), ViewBag.ToDate.ToString()));
+   Write(SharedHelpers.RenderDetailRow(HC.Web.Common.Localizer.T(Html, "invoice-details", "ToDate"), ViewBag.ToDate.ToString()));
 
 #line default
 #line hidden
@@ -101,14 +101,14 @@ Write(SharedHelpers.RenderDetailRow(BRARENEX.Web.Common.Localizer.T(Html, "invoi
             this.WriteLiteral("    ");
             
             #line 62 "..\..\Views\Invoice\GetInvoiceItemDetails.cshtml"
-Write(SharedHelpers.RenderDetailRow(BRARENEX.Web.Common.Localizer.T(Html, "invoice-details", "Description"), ViewBag.Description));
+Write(SharedHelpers.RenderDetailRow(HC.Web.Common.Localizer.T(Html, "invoice-details", "Description"), ViewBag.Description));
 
 #line default
 #line hidden
             this.WriteLiteral("\r\n");
             
             #line 63 "..\..\Views\Invoice\GetInvoiceItemDetails.cshtml"
-    if (!ViewBag.InvoiceItemType.Contains("manual"))
+    if (!ViewBag.InvoiceItemType.Contains("Manual"))
     {
         
 
@@ -116,19 +116,19 @@ Write(SharedHelpers.RenderDetailRow(BRARENEX.Web.Common.Localizer.T(Html, "invoi
 #line hidden
             
             #line 65 "..\..\Views\Invoice\GetInvoiceItemDetails.cshtml"
-   Write(SharedHelpers.RenderDetailRow(BRARENEX.Web.Common.Localizer.T(Html, "invoice-details", "Quantity"), ViewBag.Quantity.ToString()));
+   Write(SharedHelpers.RenderDetailRow(HC.Web.Common.Localizer.T(Html, "invoice-details", "Quantity"), ViewBag.Quantity.ToString()));
 
 #line default
 #line hidden
             
             #line 66 "..\..\Views\Invoice\GetInvoiceItemDetails.cshtml"
-   Write(SharedHelpers.RenderDetailRow(BRARENEX.Web.Common.Localizer.T(Html, "invoice-details", "UnitPrice"), billingCurrency + ViewBag.UnitPrice));
+   Write(SharedHelpers.RenderDetailRow(HC.Web.Common.Localizer.T(Html, "invoice-details", "UnitPrice"), billingCurrency + ViewBag.UnitPrice));
 
 #line default
 #line hidden
             
             #line 67 "..\..\Views\Invoice\GetInvoiceItemDetails.cshtml"
-   Write(SharedHelpers.RenderDetailRow(BRARENEX.Web.Common.Localizer.T(Html, "invoice-details", "SubTotal"), ViewBag.Quantity+" x "+ billingCurrency+ ViewBag.UnitPrice + " = " + billingCurrency+ViewBag.SubAmount));
+   Write(SharedHelpers.RenderDetailRow(HC.Web.Common.Localizer.T(Html, "invoice-details", "SubTotal"), ViewBag.Quantity+" x "+ billingCurrency+ ViewBag.UnitPrice + " = " + billingCurrency+ViewBag.SubAmount));
 
 #line default
 #line hidden
@@ -141,7 +141,7 @@ Write(SharedHelpers.RenderDetailRow(BRARENEX.Web.Common.Localizer.T(Html, "invoi
             this.WriteLiteral("    ");
             
             #line 69 "..\..\Views\Invoice\GetInvoiceItemDetails.cshtml"
-Write(SharedHelpers.RenderDetailRow(BRARENEX.Web.Common.Localizer.T(Html, "invoice-details", "Discount"), billingCurrency + ViewBag.Discount));
+Write(SharedHelpers.RenderDetailRow(HC.Web.Common.Localizer.T(Html, "invoice-details", "Discount"), billingCurrency + ViewBag.Discount));
 
 #line default
 #line hidden
@@ -149,7 +149,7 @@ Write(SharedHelpers.RenderDetailRow(BRARENEX.Web.Common.Localizer.T(Html, "invoi
             this.WriteLiteral("    ");
             
             #line 70 "..\..\Views\Invoice\GetInvoiceItemDetails.cshtml"
-Write(SharedHelpers.RenderDetailRow(BRARENEX.Web.Common.Localizer.T(Html, "invoice-details", "TaxAmount"), billingCurrency + ViewBag.TaxAmount));
+Write(SharedHelpers.RenderDetailRow(HC.Web.Common.Localizer.T(Html, "invoice-details", "TaxAmount"), billingCurrency + ViewBag.TaxAmount));
 
 #line default
 #line hidden
@@ -157,7 +157,7 @@ Write(SharedHelpers.RenderDetailRow(BRARENEX.Web.Common.Localizer.T(Html, "invoi
             this.WriteLiteral("    ");
             
             #line 71 "..\..\Views\Invoice\GetInvoiceItemDetails.cshtml"
-Write(SharedHelpers.RenderDetailRow(BRARENEX.Web.Common.Localizer.T(Html, "invoice-details", "NetPrice"), billingCurrency + ViewBag.Amount));
+Write(SharedHelpers.RenderDetailRow(HC.Web.Common.Localizer.T(Html, "invoice-details", "NetPrice"), billingCurrency + ViewBag.Amount));
 
 #line default
 #line hidden
@@ -253,7 +253,7 @@ Write(SharedHelpers.RenderDetailRow(BRARENEX.Web.Common.Localizer.T(Html, "invoi
             this.WriteLiteral("></i>&nbsp;&nbsp;");
             
             #line 120 "..\..\Views\Invoice\GetInvoiceItemDetails.cshtml"
-                                                             Write(BRARENEX.Web.Common.Localizer.T(Html, "popup-detail", "Close"));
+                                                             Write(HC.Web.Common.Localizer.T(Html, "popup-detail", "Close"));
 
 #line default
 #line hidden

@@ -3,8 +3,8 @@ namespace ASP {
     using System.Collections.Generic;
     using System.Linq;
     using System.Web.Mvc;
-    using BRARENEX.Web.Common;
-    using BRARENEX.Web.Models.Reports;
+    using HC.Web.Common;
+    using HC.Web.Models.Reports;
     
     
     public class _Page_Views_Vm_VmBandwidthUsageReport_cshtml : System.Web.Mvc.WebViewPage<dynamic> {
@@ -36,12 +36,12 @@ WriteLiteral("\r\n\r\n");
        List<DailyUsageModel> SxList = VmResourceUsagedetailList.FirstOrDefault().Usage;
        if (SxList != null && flag == "2")
        {
-           resourceTotalConsumption = VmResourceUsagedetailList[0].Usage[0].Count;
+           resourceTotalConsumption = VmResourceUsagedetailList.Sum(r => r.Usage[0].Count);
            activeM = " active";
        }
        else
        {
-           resourceTotalConsumption = VmResourceUsagedetailList[0].Usage.Sum(t => t.Count);
+           resourceTotalConsumption = VmResourceUsagedetailList.Sum(r => r.Usage.Sum(t => t.Count));
            active = " active";
        }
 

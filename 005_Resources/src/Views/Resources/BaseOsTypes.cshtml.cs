@@ -1,6 +1,6 @@
 namespace ASP {
-    using BRARENEX.Web.Common;
-    using BRARENEX.Web.Models.Shared;
+    using HC.Web.Common;
+    using HC.Web.Models.Shared;
     using System.Collections.Generic;
     using System.Web.Mvc.Html;
     

@@ -1,0 +1,1 @@
+<%@ Application Inherits="HC.Web.MvcApplication" Language="C#" %>

@@ -1,0 +1,92 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Net.Sockets;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Xml.Linq;
+using Xunit;
+
+namespace LANVOTIA.Tests
+{
+    /// <summary>
+    /// Starts the site with the README's command on a free loopback port, on a copy of the shipped data file
+    /// with bandwidth samples of VM 99 dated from today, and stops it by its process id.
+    /// </summary>
+    public sealed class SiteFixture : IDisposable
+    {
+        public const int TestVmId = 99;
+        private readonly Process site;
+        private readonly string dataFile = Path.GetTempFileName();
+        private readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(60) };
+
+        public SiteFixture()
+        {
+            var root = new DirectoryInfo(AppContext.BaseDirectory);
+            while (!File.Exists(Path.Combine(root.FullName, "start-site")))
+            {
+                root = root.Parent;
+            }
+            var data = XDocument.Load(Path.Combine(root.FullName, "001_ExgMailbox/src/Websites/LANVOTIA/App_Data/Data.xml"));
+            var today = DateTime.Today;
+            data.Root.Add(Sample("eth0", today, 10), Sample("eth1", today, 5), Sample("eth0", today.AddDays(1 - today.Day).AddMonths(-1), 40));
+            data.Save(dataFile);
+
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            client.BaseAddress = new Uri("http://127.0.0.1:" + port + "/");
+
+            var start = new ProcessStartInfo("bash", "start-site " + port) { WorkingDirectory = root.FullName, RedirectStandardOutput = true };
+            start.Environment["HC_DATA_FILE"] = dataFile;
+            site = Process.Start(start);
+            for (var waited = 0; ; waited++)
+            {
+                try
+                {
+                    if (client.GetAsync("Plan/PlanDetails?planId=1").Result.StatusCode == HttpStatusCode.OK) break;
+                }
+                catch (AggregateException) when (waited < 120)
+                {
+                }
+                Thread.Sleep(500);
+            }
+        }
+
+        private static XElement Sample(string resource, DateTime date, double mb)
+        {
+            return new XElement("Bandwidth", new XAttribute("VmId", TestVmId), new XAttribute("Resource", resource),
+                new XAttribute("Date", date.ToString("yyyy-MM-dd")), new XAttribute("MB", mb));
+        }
+
+        /// <summary>The page's HTML, its entities decoded.</summary>
+        public string Get(string url)
+        {
+            var response = client.GetAsync(url).Result;
+            Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+            return WebUtility.HtmlDecode(response.Content.ReadAsStringAsync().Result);
+        }
+
+        /// <summary>The text of the page's elements, tags left out, one line per element, no blank lines.</summary>
+        public string Text(string url)
+        {
+            return string.Join("\n", Regex.Replace(Get(url), "<[^>]*>", "\n").Split('\n').Select(l => l.Trim()).Where(l => l != ""));
+        }
+
+        public void Dispose()
+        {
+            Process.Start("kill", "-TERM " + site.Id).WaitForExit();
+            if (!site.WaitForExit(20000)) site.Kill(true);
+            File.Delete(dataFile);
+        }
+    }
+
+    [CollectionDefinition("site")]
+    public class SiteCollection : ICollectionFixture<SiteFixture>
+    {
+    }
+}
