@@ -19,6 +19,7 @@ namespace LANVOTIA.Tests
     public sealed class SiteFixture : IDisposable
     {
         public const int TestVmId = 99;
+        public readonly string Root;
         private readonly Process site;
         private readonly string dataFile = Path.GetTempFileName();
         private readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(60) };
@@ -30,7 +31,8 @@ namespace LANVOTIA.Tests
             {
                 root = root.Parent;
             }
-            var data = XDocument.Load(Path.Combine(root.FullName, "001_ExgMailbox/src/Websites/LANVOTIA/App_Data/Data.xml"));
+            Root = root.FullName;
+            var data = XDocument.Load(Path.Combine(Root, "001_ExgMailbox/src/Websites/LANVOTIA/App_Data/Data.xml"));
             var today = DateTime.Today;
             data.Root.Add(Sample("eth0", today, 10), Sample("eth1", today, 5), Sample("eth0", today.AddDays(1 - today.Day).AddMonths(-1), 40));
             data.Save(dataFile);
@@ -74,7 +76,7 @@ namespace LANVOTIA.Tests
         /// <summary>The text of the page's elements, tags left out, one line per element, no blank lines.</summary>
         public string Text(string url)
         {
-            return string.Join("\n", Regex.Replace(Get(url), "<[^>]*>", "\n").Split('\n').Select(l => l.Trim()).Where(l => l != ""));
+            return string.Join("\n", Regex.Replace(Get(url), "<[^>]*>", "\n").Split('\n').Select(l => Regex.Replace(l, @"[\s\u00A0]+", " ").Trim()).Where(l => l != ""));
         }
 
         public void Dispose()

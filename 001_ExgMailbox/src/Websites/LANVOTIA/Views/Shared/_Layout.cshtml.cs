@@ -21,6 +21,7 @@ WriteLiteral("<!DOCTYPE html>\r\n<html>\r\n<head>\r\n    <meta charset=\"utf-8\"
 Write(template == null ? "" : template.Title);
 
 WriteLiteral("</title>\r\n    <link rel=\"stylesheet\" href=\"/node_modules/bootstrap/dist/css/bootstrap.min.css\" />\r\n" +
+"    <link rel=\"stylesheet\" href=\"/node_modules/font-awesome/css/font-awesome.min.css\" />\r\n" +
 "    <script src=\"/node_modules/jquery/dist/jquery.min.js\"></script>\r\n" +
 "    <script src=\"/node_modules/bootstrap/dist/js/bootstrap.min.js\"></script>\r\n" +
 "    <script src=\"/node_modules/chart.js/dist/Chart.min.js\"></script>\r\n" +

@@ -1,0 +1,57 @@
+using System;
+using System.IO;
+using Xunit;
+
+namespace LANVOTIA.Tests
+{
+    [Collection("site")]
+    public class MailboxTests
+    {
+        private readonly SiteFixture site;
+
+        public MailboxTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        [Fact]
+        public void OnPremisesMailboxDashboard()
+        {
+            var html = site.Get("ExgMailbox/MailboxDashboard?mailboxId=1");
+            var text = site.Text("ExgMailbox/MailboxDashboard?mailboxId=1");
+            Assert.Contains("Mailbox Dashboard\nProvisioning\nOrganizations\nMailboxes\nDashboard\n", text);
+            Assert.Contains("<a href=\"/ExgMailbox/index?organizationId=1\" class=\"right-pan font\">Mailboxes</a>", html);
+            Assert.Contains("src=\"data:image;base64, iVBORw0KGgoAAAANSUhEUgAAAAgAAAAICAIAAABLbSncAAAAEUlEQVR42mOQ2jwFK2IYWhIAXUZYQUtKcbQAAAAASUVORK5CYII=\"", html);
+            Assert.Contains("John Doe\njohn.doe@contoso.com\nMailbox Type\nOrganization\nOrganizational Unit\nLogin\nLitigation Hold\nActiveSync\n" +
+                "User Mailbox\nChange\nContoso\nSales\njdoe\nEnabled\nDisable\nEnabled\nDisable\nMailbox Database:\nMBX-DB01\n", text);
+            Assert.Contains("<td colspan=\"6\" style=\"text-align: left !important;\">", html);
+            Assert.Contains("<span class=\"label label-primary\" id=\"LitigationStatus\">Enabled</span>", html);
+            Assert.Contains("/ExgMailbox/EditUserMailboxGeneralProperties?mailboxId=1", html);
+            Assert.Contains("var orgAdSyncStatus = 'False';", html);
+        }
+
+        [Fact]
+        public void Office365MailboxHasItsTrailNoDatabaseRowAndThePlaceholderPhoto()
+        {
+            var html = site.Get("ExgMailbox/MailboxDashboard?mailboxId=2");
+            var text = site.Text("ExgMailbox/MailboxDashboard?mailboxId=2");
+            Assert.Contains("Mailbox Dashboard\nProvisioning\nOffice 365 Customers\nUsers\nDashboard\n", text);
+            Assert.Contains("/Office365User/index?organizationId=2&organizationName=Fabrikam", html);
+            Assert.DoesNotContain("Mailbox Database", text);
+            Assert.Contains("<span class=\"label label-danger\" id=\"ActiveSyncStatus\">Disabled</span>", html);
+            Assert.Contains("Ana Lopez\nana@fabrikam.onmicrosoft.com\nMailbox Type\nOrganization\nLogin\nLitigation Hold\nActiveSync\n", text);
+            var blank = Convert.ToBase64String(File.ReadAllBytes(Path.Combine(site.Root, "001_ExgMailbox/src/Websites/LANVOTIA/Content/blank-photo.png")));
+            Assert.Contains("src=\"data:image;base64, " + blank + "\"", html);
+        }
+
+        [Fact]
+        public void LinkedMailboxShowsItsMasterAccountInsteadOfTheLoginAndTheAdSyncFlag()
+        {
+            var html = site.Get("ExgMailbox/MailboxDashboard?mailboxId=3");
+            var text = site.Text("ExgMailbox/MailboxDashboard?mailboxId=3");
+            Assert.Contains("Mailbox Type\nOrganization\nLinked Master Account\nLitigation Hold\nActiveSync\nLinked Mailbox\nChange\nNorthwind\nPARTNER\\sam.lee\nDisabled\nEnable\nEnabled\nDisable\n", text);
+            Assert.DoesNotContain("slee", text);
+            Assert.Contains("var orgAdSyncStatus = 'True';", html);
+        }
+    }
+}
