@@ -16,7 +16,7 @@ namespace LANVOTIA.Tests
         public void InvoiceDetailsOfTheSignedInUsersPaidInvoice()
         {
             var html = site.Get("Invoice/InvoiceDetails?invoiceId=1001");
-            var text = site.Text("Invoice/InvoiceDetails?invoiceId=1001");
+            var text = SiteFixture.Text(html);
             Assert.Contains("Invoice Details of '1001'\nBilling\nInvoices\nInvoice Details\nPDF\nINV-1001\n" +
                 "Invoice Date:\n01 Nov 2026\nPaid Date:\n05 Nov 2026\nInvoiced To:\nJane Smith\n22 King Street West\nOttawa\nCanada\n", text);
             Assert.Contains("Pay To:\nHostCo Ltd\n10 Harbour Street\nCanada\nP:\n+1 416 555 0100\nPaid\n", text);
@@ -32,7 +32,7 @@ namespace LANVOTIA.Tests
         public void AnotherUsersDueInvoiceHasTheSendEmailButtonAndNoPaidDate()
         {
             var html = site.Get("Invoice/InvoiceDetails?invoiceId=1002");
-            var text = site.Text("Invoice/InvoiceDetails?invoiceId=1002");
+            var text = SiteFixture.Text(html);
             Assert.Contains("id=\"send-invoice-email\"", html);
             Assert.Contains("Invoice Date:\n01 Dec 2026\nInvoiced To:\nAcme Corp\n", text);
             Assert.DoesNotContain("Paid Date", text);
@@ -47,13 +47,13 @@ namespace LANVOTIA.Tests
         [InlineData(5, "Item Details for 'Exchange Mailbox - Business - Advance Payment'\nBilling\nInvoices\nItem Details\nItem Price\n€16.00\nFrom Date\n01 Dec 2026\nTo Date\n31 Dec 2026\nDescription\nTwo mailboxes for a month\nQuantity\n2\nUnit Price\n€8.00\n")]
         public void ItemDetailsTitleAndRowsFollowTheItemType(int itemId, string expected)
         {
-            Assert.Contains(expected, site.Text("Invoice/GetInvoiceItemDetails?userId=2&invoiceItemId=" + itemId));
+            Assert.Contains(expected, SiteFixture.Text(site.Get("Invoice/GetInvoiceItemDetails?userId=2&invoiceItemId=" + itemId)));
         }
 
         [Fact]
         public void ItemTaxTableHasEachRulesAmountOfTheDiscountedPriceAndTheTotal()
         {
-            var text = site.Text("Invoice/GetInvoiceItemDetails?userId=3&invoiceItemId=4");
+            var text = SiteFixture.Text(site.Get("Invoice/GetInvoiceItemDetails?userId=3&invoiceItemId=4"));
             Assert.Contains("Sub Total\n3 x €5.00 = €15.00\nDiscount\n€5.00\nTax Amount\n€1.30\nNet Price\n€11.30\n", text);
             Assert.Contains("GST\n5 %\nCanada\n€0.50\nPST\n8 %\nCanada\nOntario\n€0.80\nTotal Tax :\n€1.30\n", text);
         }

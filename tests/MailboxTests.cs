@@ -18,7 +18,7 @@ namespace LANVOTIA.Tests
         public void OnPremisesMailboxDashboard()
         {
             var html = site.Get("ExgMailbox/MailboxDashboard?mailboxId=1");
-            var text = site.Text("ExgMailbox/MailboxDashboard?mailboxId=1");
+            var text = SiteFixture.Text(html);
             Assert.Contains("Mailbox Dashboard\nProvisioning\nOrganizations\nMailboxes\nDashboard\n", text);
             Assert.Contains("<a href=\"/ExgMailbox/index?organizationId=1\" class=\"right-pan font\">Mailboxes</a>", html);
             Assert.Contains("src=\"data:image;base64, iVBORw0KGgoAAAANSUhEUgAAAAgAAAAICAIAAABLbSncAAAAEUlEQVR42mOQ2jwFK2IYWhIAXUZYQUtKcbQAAAAASUVORK5CYII=\"", html);
@@ -34,7 +34,7 @@ namespace LANVOTIA.Tests
         public void Office365MailboxHasItsTrailNoDatabaseRowAndThePlaceholderPhoto()
         {
             var html = site.Get("ExgMailbox/MailboxDashboard?mailboxId=2");
-            var text = site.Text("ExgMailbox/MailboxDashboard?mailboxId=2");
+            var text = SiteFixture.Text(html);
             Assert.Contains("Mailbox Dashboard\nProvisioning\nOffice 365 Customers\nUsers\nDashboard\n", text);
             Assert.Contains("/Office365User/index?organizationId=2&organizationName=Fabrikam", html);
             Assert.DoesNotContain("Mailbox Database", text);
@@ -48,7 +48,7 @@ namespace LANVOTIA.Tests
         public void LinkedMailboxShowsItsMasterAccountInsteadOfTheLoginAndTheAdSyncFlag()
         {
             var html = site.Get("ExgMailbox/MailboxDashboard?mailboxId=3");
-            var text = site.Text("ExgMailbox/MailboxDashboard?mailboxId=3");
+            var text = SiteFixture.Text(html);
             Assert.Contains("Mailbox Type\nOrganization\nLinked Master Account\nLitigation Hold\nActiveSync\nLinked Mailbox\nChange\nNorthwind\nPARTNER\\sam.lee\nDisabled\nEnable\nEnabled\nDisable\n", text);
             Assert.DoesNotContain("slee", text);
             Assert.Contains("var orgAdSyncStatus = 'True';", html);

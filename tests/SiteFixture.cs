@@ -43,7 +43,7 @@ namespace LANVOTIA.Tests
             listener.Stop();
             client.BaseAddress = new Uri("http://127.0.0.1:" + port + "/");
 
-            var start = new ProcessStartInfo("bash", "start-site " + port) { WorkingDirectory = root.FullName, RedirectStandardOutput = true };
+            var start = new ProcessStartInfo("bash", "start-site " + port) { WorkingDirectory = root.FullName };
             start.Environment["HC_DATA_FILE"] = dataFile;
             site = Process.Start(start);
             for (var waited = 0; ; waited++)
@@ -74,9 +74,9 @@ namespace LANVOTIA.Tests
         }
 
         /// <summary>The text of the page's elements, tags left out, one line per element, no blank lines.</summary>
-        public string Text(string url)
+        public static string Text(string html)
         {
-            return string.Join("\n", Regex.Replace(Get(url), "<[^>]*>", "\n").Split('\n').Select(l => Regex.Replace(l, @"[\s\u00A0]+", " ").Trim()).Where(l => l != ""));
+            return string.Join("\n", Regex.Replace(html, "<[^>]*>", "\n").Split('\n').Select(l => Regex.Replace(l, @"[\s\u00A0]+", " ").Trim()).Where(l => l != ""));
         }
 
         public void Dispose()
