@@ -46,13 +46,13 @@ namespace LANVOTIA.Tests
             var start = new ProcessStartInfo("bash", "start-site " + port) { WorkingDirectory = root.FullName };
             start.Environment["HC_DATA_FILE"] = dataFile;
             site = Process.Start(start);
-            for (var waited = 0; ; waited++)
+            for (var tries = 0; tries < 120; tries++)
             {
                 try
                 {
                     if (client.GetAsync("Plan/PlanDetails?planId=1").Result.StatusCode == HttpStatusCode.OK) break;
                 }
-                catch (AggregateException) when (waited < 120)
+                catch (AggregateException)
                 {
                 }
                 Thread.Sleep(500);
