@@ -24,7 +24,7 @@ namespace HC.Web.Common
 
         protected override bool FileExists(ControllerContext controllerContext, string virtualPath)
         {
-            return PageType(virtualPath) != null;
+            return Exists(virtualPath);
         }
 
         protected override IView CreateView(ControllerContext controllerContext, string viewPath, string masterPath)

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Web.Mvc;
 using HC.Web.Common;
 using HC.Web.Models.Exchange;
