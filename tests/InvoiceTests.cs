@@ -38,7 +38,7 @@ namespace LANVOTIA.Tests
             Assert.DoesNotContain("Paid Date", text);
             Assert.Contains("<div class=\"due\">", html);
             Assert.Contains("Windows VPS - Standard -\nSetup\nSetup Price\nDue\n", text);
-            Assert.Contains("Linux Hosting - Basic -\nPromotional\nPromotional Price For : 01 Dec 2026 - 28 Feb 2027\nDue\n3\nx\n€5.00\n=\n€15.00\n5.00 %\n€1.30\n€11.30\n", text);
+            Assert.Contains("Linux Hosting - Basic -\nPromotional\nPromotional Price For : 01 Dec 2026 - 28 Feb 2027\nDue\n3\nx\n€5.00\n=\n€15.00\n20.00 %\n€1.56\n€13.56\n", text);
         }
 
         [Theory]
@@ -51,11 +51,15 @@ namespace LANVOTIA.Tests
         }
 
         [Fact]
-        public void ItemTaxTableHasEachRulesAmountOfTheDiscountedPriceAndTheTotal()
+        public void ItemDetailsAskedForByScriptComeWithoutTheLayoutWithTheDiscountAmountAndEachRulesTax()
         {
-            var text = SiteFixture.Text(site.Get("Invoice/GetInvoiceItemDetails?userId=3&invoiceItemId=4"));
-            Assert.Contains("Sub Total\n3 x €5.00 = €15.00\nDiscount\n€5.00\nTax Amount\n€1.30\nNet Price\n€11.30\n", text);
-            Assert.Contains("GST\n5 %\nCanada\n€0.50\nPST\n8 %\nCanada\nOntario\n€0.80\nTotal Tax :\n€1.30\n", text);
+            var html = site.Get("Invoice/GetInvoiceItemDetails?userId=3&invoiceItemId=4", byScript: true);
+            var text = SiteFixture.Text(html);
+            Assert.StartsWith("<form class=\"form-horizontal\">", html.Trim());
+            Assert.DoesNotContain("<html>", html);
+            Assert.Contains("Sub Total\n3 x €5.00 = €15.00\nDiscount\n€3.00\nTax Amount\n€1.56\nNet Price\n€13.56\n", text);
+            Assert.Contains("GST\n5 %\nCanada\n€0.60\nPST\n8 %\nCanada\nOntario\n€0.96\nTotal Tax :\n€1.56\n", text);
+            Assert.Contains("onclick=\"Layout.CloseModelDialog();\"", html);
         }
     }
 }

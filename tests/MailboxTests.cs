@@ -14,6 +14,11 @@ namespace LANVOTIA.Tests
             this.site = site;
         }
 
+        private string BlankPhoto
+        {
+            get { return Convert.ToBase64String(File.ReadAllBytes(Path.Combine(site.Root, "001_ExgMailbox/src/Websites/LANVOTIA/Content/blank-photo.png"))); }
+        }
+
         [Fact]
         public void OnPremisesMailboxDashboard()
         {
@@ -40,8 +45,7 @@ namespace LANVOTIA.Tests
             Assert.DoesNotContain("Mailbox Database", text);
             Assert.Contains("<span class=\"label label-danger\" id=\"ActiveSyncStatus\">Disabled</span>", html);
             Assert.Contains("Ana Lopez\nana@fabrikam.onmicrosoft.com\nMailbox Type\nOrganization\nLogin\nLitigation Hold\nActiveSync\n", text);
-            var blank = Convert.ToBase64String(File.ReadAllBytes(Path.Combine(site.Root, "001_ExgMailbox/src/Websites/LANVOTIA/Content/blank-photo.png")));
-            Assert.Contains("src=\"data:image;base64, " + blank + "\"", html);
+            Assert.Contains("src=\"data:image;base64, " + BlankPhoto + "\"", html);
         }
 
         [Fact]
@@ -52,6 +56,22 @@ namespace LANVOTIA.Tests
             Assert.Contains("Mailbox Type\nOrganization\nLinked Master Account\nLitigation Hold\nActiveSync\nLinked Mailbox\nChange\nNorthwind\nPARTNER\\sam.lee\nDisabled\nEnable\nEnabled\nDisable\n", text);
             Assert.DoesNotContain("slee", text);
             Assert.Contains("var orgAdSyncStatus = 'True';", html);
+        }
+
+        [Fact]
+        public void ChangingThePasswordAnswersSuccessAndForAnUnknownMailboxAnError()
+        {
+            Assert.Equal("{\"IsSuccess\":true,\"ErrorDesc\":\"The password of the mailbox has been changed.\"}",
+                site.Post("ExgMailbox/ChangeUserMailboxPassword", "mailboxId=2&newPassword=S3cret%21"));
+            Assert.Equal("{\"IsSuccess\":false,\"ErrorDesc\":\"There is no such mailbox.\"}",
+                site.Post("ExgMailbox/ChangeUserMailboxPassword", "mailboxId=404&newPassword=S3cret%21"));
+        }
+
+        [Fact]
+        public void RemovingThePhotoAnswersThePlaceholderThatTheDashboardThenShows()
+        {
+            Assert.Equal("{\"PictuureBytes\":\"" + BlankPhoto + "\"}", site.Post("ExgMailbox/RemoveUserPhoto", "mailboxId=" + SiteFixture.TestMailboxId));
+            Assert.Contains("src=\"data:image;base64, " + BlankPhoto + "\"", site.Get("ExgMailbox/MailboxDashboard?mailboxId=" + SiteFixture.TestMailboxId));
         }
     }
 }

@@ -14,11 +14,12 @@ namespace LANVOTIA.Tests
 {
     /// <summary>
     /// Starts the site with the README's command on a free loopback port, on a copy of the shipped data file
-    /// with bandwidth samples of VM 99 dated from today, and stops it by its process id.
+    /// with bandwidth samples of VM 99 dated from today and mailbox 99 (a copy of mailbox 1), and stops it by its process id.
     /// </summary>
     public sealed class SiteFixture : IDisposable
     {
         public const int TestVmId = 99;
+        public const int TestMailboxId = 99;
         public readonly string Root;
         private readonly Process site;
         private readonly string dataFile = Path.GetTempFileName();
@@ -35,6 +36,9 @@ namespace LANVOTIA.Tests
             var data = XDocument.Load(Path.Combine(Root, "001_ExgMailbox/src/Websites/LANVOTIA/App_Data/Data.xml"));
             var today = DateTime.Today;
             data.Root.Add(Sample("eth0", today, 10), Sample("eth1", today, 5), Sample("eth0", today.AddDays(1 - today.Day).AddMonths(-1), 40));
+            var mailbox = new XElement(data.Root.Descendants("Mailbox").First());
+            mailbox.SetAttributeValue("Id", TestMailboxId);
+            data.Root.Add(mailbox);
             data.Save(dataFile);
 
             var listener = new TcpListener(IPAddress.Loopback, 0);
@@ -65,10 +69,22 @@ namespace LANVOTIA.Tests
                 new XAttribute("Date", date.ToString("yyyy-MM-dd")), new XAttribute("MB", mb));
         }
 
-        /// <summary>The page's HTML, its entities decoded.</summary>
-        public string Get(string url)
+        /// <summary>The page's HTML, its entities decoded; byScript asks as the pages' scripts do (X-Requested-With).</summary>
+        public string Get(string url, bool byScript = false)
         {
-            var response = client.GetAsync(url).Result;
+            var request = new HttpRequestMessage(HttpMethod.Get, url);
+            if (byScript) request.Headers.Add("X-Requested-With", "XMLHttpRequest");
+            return Answer(client.SendAsync(request).Result);
+        }
+
+        /// <summary>The answer to a form POST, as the pages' scripts send it.</summary>
+        public string Post(string url, string form)
+        {
+            return Answer(client.PostAsync(url, new StringContent(form, System.Text.Encoding.UTF8, "application/x-www-form-urlencoded")).Result);
+        }
+
+        private static string Answer(HttpResponseMessage response)
+        {
             Assert.Equal(HttpStatusCode.OK, response.StatusCode);
             return WebUtility.HtmlDecode(response.Content.ReadAsStringAsync().Result);
         }

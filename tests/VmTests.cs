@@ -23,9 +23,10 @@ namespace LANVOTIA.Tests
         }
 
         [Fact]
-        public void DailyReportSumsTheCurrentMonthsSamplesOfBothResourcesOneMergedPointADay()
+        public void HostPageHoldsTheVmsIdAndTheDailyReportSummingBothResourcesOneMergedPointADay()
         {
-            var html = site.Get("Vm/VmBandwidthUsageReport?virtualMachineId=" + SiteFixture.TestVmId + "&graphtype=0");
+            var html = site.Get("Vm/VmBandwidth?virtualMachineId=" + SiteFixture.TestVmId);
+            Assert.Contains("<input id=\"VirtualMachineId\" name=\"VirtualMachineId\" type=\"hidden\" value=\"" + SiteFixture.TestVmId + "\" />\r\n<div id=\"bandwidth-container\">", html);
             var today = DateTime.Today;
             Assert.Contains("Consumed Current Month: 15 MB", html);
             Assert.Equal(today.Day, Chart(html, "labels").Split(',').Length);
@@ -36,9 +37,11 @@ namespace LANVOTIA.Tests
         }
 
         [Fact]
-        public void MonthlyReportShowsTheCurrentMonthsTotalAndTheOlderMonthsInTheChart()
+        public void MonthlyReportAskedForByScriptIsThePartialWithTheCurrentMonthsTotalAndTheOlderMonthsInTheChart()
         {
-            var html = site.Get("Vm/VmBandwidthUsageReport?virtualMachineId=" + SiteFixture.TestVmId + "&graphtype=2");
+            var html = site.Get("Vm/VmBandwidthUsageReport?graphtype=2&virtualMachineId=" + SiteFixture.TestVmId, byScript: true);
+            Assert.DoesNotContain("<html>", html);
+            Assert.Contains("class=\"btn btn-xs btn-white  active\" onclick=\"LoadWidgetType(this, 2);\"", html);
             var month = DateTime.Today.AddDays(1 - DateTime.Today.Day);
             Assert.Contains("Consumed Current Month: 15 MB", html);
             Assert.EndsWith("\"" + month.AddMonths(-1).ToString("MMM yyyy", CultureInfo.InvariantCulture) + "\",\"" +

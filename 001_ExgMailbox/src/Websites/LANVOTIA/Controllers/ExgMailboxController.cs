@@ -1,5 +1,6 @@
 using System;
 using System.Web.Mvc;
+using System.Xml.Linq;
 using HC.Web.Common;
 using HC.Web.Models.Exchange;
 
@@ -15,7 +16,6 @@ namespace HC.Web.Controllers
                 return HttpNotFound();
             }
             var organization = DataStore.Record("Organization", (int)mailbox.Attribute("OrganizationId"));
-            var photo = (string)mailbox.Attribute("Photo");
             ViewData["IsOrgAdSyncEnabled"] = (bool)organization.Attribute("AdSyncEnabled");
             return View(new ExchangeMailboxDashboardModel
             {
@@ -39,9 +39,33 @@ namespace HC.Web.Controllers
                 },
                 PhotoModel = new UserPhotoModel
                 {
-                    PictuureBytes = photo == null ? System.IO.File.ReadAllBytes(Server.MapPath("~/Content/blank-photo.png")) : Convert.FromBase64String(photo)
+                    PictuureBytes = Photo(mailbox)
                 }
             });
+        }
+
+        [HttpPost]
+        public ActionResult ChangeUserMailboxPassword(int mailboxId, string newPassword)
+        {
+            var changed = ExchangeService.SetMailboxPassword(mailboxId, newPassword);
+            return Json(new { IsSuccess = changed, ErrorDesc = Localizer.T(null, "mailbox-dashboard", changed ? "PasswordChanged" : "MailboxNotFound") });
+        }
+
+        [HttpPost]
+        public ActionResult RemoveUserPhoto(int mailboxId)
+        {
+            if (!ExchangeService.RemoveUserPhoto(mailboxId))
+            {
+                return HttpNotFound();
+            }
+            return Json(new { PictuureBytes = Convert.ToBase64String(Photo(DataStore.Record("Mailbox", mailboxId))) });
+        }
+
+        /// <summary>The mailbox's photo, or the blank placeholder where it has none.</summary>
+        private byte[] Photo(XElement mailbox)
+        {
+            var photo = (string)mailbox.Attribute("Photo");
+            return photo == null ? System.IO.File.ReadAllBytes(Server.MapPath("~/Content/blank-photo.png")) : Convert.FromBase64String(photo);
         }
     }
 }

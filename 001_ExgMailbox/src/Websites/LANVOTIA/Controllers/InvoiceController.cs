@@ -55,11 +55,11 @@ namespace HC.Web.Controllers
             ViewBag.Quantity = item.Quantity;
             ViewBag.UnitPrice = item.UnitPrice;
             ViewBag.SubAmount = item.SubAmount;
-            ViewBag.Discount = item.Discount;
+            ViewBag.Discount = DiscountAmount(item.SubAmount, item.Discount);
             ViewBag.TaxAmount = item.TaxAmount;
             ViewBag.Amount = item.Amount;
             ViewBag.billingProfiledetail = DataStore.User(userId);
-            return View(new InvoiceItemTaxDetailsModel
+            var model = new InvoiceItemTaxDetailsModel
             {
                 ItemTaxDetails = TaxRules(record).Select(rule => new ItemTaxDetailModel
                 {
@@ -68,7 +68,8 @@ namespace HC.Web.Controllers
                     TaxCountry = (string)rule.Attribute("Country"),
                     TaxState = (string)rule.Attribute("State")
                 }).ToList()
-            });
+            };
+            return Request.IsAjaxRequest() ? (ActionResult)PartialView(model) : View(model);
         }
 
         /// <summary>The tax rules that the item's TaxRules attribute names by id.</summary>
@@ -78,14 +79,21 @@ namespace HC.Web.Controllers
                 .Select(id => DataStore.Record("TaxRule", int.Parse(id)));
         }
 
-        /// <summary>An item with its amounts: quantity x unit price, less the discount, plus each tax rule's rate of that.</summary>
+        /// <summary>The amount that a discount percentage takes off a price.</summary>
+        private static decimal DiscountAmount(decimal price, decimal discount)
+        {
+            return Math.Round(price * discount / 100, 2);
+        }
+
+        /// <summary>An item with its amounts: quantity x unit price, less the discount percentage, plus each tax rule's rate of that.</summary>
         private static InvoiceItemModel InvoiceItem(XElement item)
         {
             var quantity = (int)item.Attribute("Quantity");
             var unitPrice = (decimal)item.Attribute("UnitPrice");
             var discount = (decimal)item.Attribute("Discount");
             var subAmount = quantity * unitPrice;
-            var taxAmount = Math.Round(TaxRules(item).Sum(rule => (decimal)rule.Attribute("Rate") / 100 * (subAmount - discount)), 2);
+            var discountedAmount = subAmount - DiscountAmount(subAmount, discount);
+            var taxAmount = Math.Round(TaxRules(item).Sum(rule => (decimal)rule.Attribute("Rate") / 100 * discountedAmount), 2);
             return new InvoiceItemModel
             {
                 InvoiceItemId = (int)item.Attribute("Id"),
@@ -101,7 +109,7 @@ namespace HC.Web.Controllers
                 SubAmount = subAmount,
                 Discount = discount,
                 TaxAmount = taxAmount,
-                Amount = subAmount - discount + taxAmount
+                Amount = discountedAmount + taxAmount
             };
         }
     }

@@ -11,7 +11,7 @@ namespace HC.Web.Controllers
     {
         /// <summary>
         /// The VM's bandwidth in MB, one entry a resource: graph type 2 sums its samples by month over the last six months,
-        /// any other by day over the current month; newest first.
+        /// any other by day over the current month; newest first. A widget of the VM's page, so a partial.
         /// </summary>
         public ActionResult VmBandwidthUsageReport(int virtualMachineId, string graphtype = "0")
         {
@@ -37,7 +37,13 @@ namespace HC.Web.Controllers
                         }).Sum(sample => (double)sample.Attribute("MB"))
                     }).ToList()
                 }).ToList();
-            return View();
+            return PartialView();
+        }
+
+        /// <summary>The VM's page as far as the report needs it: the VM's id and the container that the report reloads itself into.</summary>
+        public ActionResult VmBandwidth(int virtualMachineId)
+        {
+            return View(virtualMachineId);
         }
     }
 }

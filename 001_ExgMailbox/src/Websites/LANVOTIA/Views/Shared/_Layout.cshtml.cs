@@ -1,4 +1,6 @@
 namespace ASP {
+    using System.Web;
+    using HC.Web.Common;
     using HC.Web.Models.Shared;
     
     
@@ -26,7 +28,20 @@ WriteLiteral("</title>\r\n    <link rel=\"stylesheet\" href=\"/node_modules/boot
 "    <script src=\"/node_modules/bootstrap/dist/js/bootstrap.min.js\"></script>\r\n" +
 "    <script src=\"/node_modules/chart.js/dist/Chart.min.js\"></script>\r\n" +
 "    <script src=\"/node_modules/html2pdf.js/dist/html2pdf.bundle.min.js\"></script>\r\n" +
-"</head>\r\n<body>\r\n<div class=\"container-fluid\">\r\n");
+"    <script src=\"/node_modules/sweetalert2/dist/sweetalert2.all.min.js\"></script>\r\n" +
+"    <script src=\"/Scripts/site.js\"></script>\r\n" +
+"    <script>\r\n        var _mailboxPasswordPrompt = ");
+
+Write(Html.Raw(HttpUtility.JavaScriptStringEncode(Localizer.T(Html, "mailbox-dashboard", "PasswordPrompt"), true)));
+
+WriteLiteral(";\r\n        var _mailboxPasswordConfirmPrompt = ");
+
+Write(Html.Raw(HttpUtility.JavaScriptStringEncode(Localizer.T(Html, "mailbox-dashboard", "PasswordConfirmPrompt"), true)));
+
+WriteLiteral(";\r\n    </script>\r\n" +
+"</head>\r\n<body>\r\n<div class=\"container-fluid\">\r\n" +
+"    <div id=\"layout-loading\" class=\"hide\" style=\"position: fixed; top: 10px; right: 10px; z-index: 2000;\"><i class=\"fa fa-spinner fa-spin fa-2x\"></i></div>\r\n" +
+"    <div id=\"main-status-msg\" class=\"hide\"></div>\r\n");
 
     if (template != null && template.Title != null)
     {
@@ -60,7 +75,9 @@ Write(RenderBody());
 WriteLiteral("\r\n        </div>\r\n    </div>\r\n");
     }
 
-WriteLiteral("</div>\r\n</body>\r\n</html>\r\n");
+WriteLiteral("</div>\r\n" +
+"<div class=\"modal fade\" id=\"layout-modal\" tabindex=\"-1\"><div class=\"modal-dialog modal-lg\"><div class=\"modal-content\"><div class=\"modal-body\"></div></div></div></div>\r\n" +
+"</body>\r\n</html>\r\n");
         }
     }
 }
