@@ -316,13 +316,13 @@ WriteLiteral("]\r\n        };\r\n\r\n        var barOptions = {\r\n            r
 
 WriteLiteral("\r\n                labels: [");
 
-          Write(Html.Raw(""+ string.Join(",", VmResourceUsagedetailList.Select(x => "\"" + x.ResourceDisplayName +
+          Write(Html.Raw(""+ string.Join(",", (VmResourceUsagedetailList ?? new List<DailyResUsageModel>()).Select(x => "\"" + x.ResourceDisplayName +
                                                                 "\""))));
 
 WriteLiteral("],\r\n                datasets: [\r\n                    {\r\n                    " +
 "    data: [");
 
-                          Write(Html.Raw(""+ string.Join(",", VmResourceUsagedetailList.Select(o =>
+                          Write(Html.Raw(""+ string.Join(",", (VmResourceUsagedetailList ?? new List<DailyResUsageModel>()).Select(o =>
                                        o.Usage.Sum(y => y.Count)))));
 
 WriteLiteral(@"],

@@ -1894,7 +1894,7 @@ WriteLiteral("\';\r\n    if (orgAdSyncStatus === \'True\') {\r\n        $(\"#cha
 
             
             #line 394 "..\..\Views\ExgMailbox\MailboxDashboard.cshtml"
-              Write(Localizer.T(Html, "mailbox-dashboard", "set-user-photo"));
+              Write(Localizer.T(Html, "mailbox-dashboard", "ChangePassword"));
 
             
             #line default
