@@ -16,7 +16,7 @@ namespace LANVOTIA.Tests
 
         private string BlankPhoto
         {
-            get { return Convert.ToBase64String(File.ReadAllBytes(Path.Combine(site.Root, "001_ExgMailbox/src/Websites/LANVOTIA/Content/blank-photo.png"))); }
+            get { return Convert.ToBase64String(File.ReadAllBytes(Path.Combine(site.Root, "src/Websites/LANVOTIA/Content/blank-photo.png"))); }
         }
 
         [Fact]

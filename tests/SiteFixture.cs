@@ -33,7 +33,7 @@ namespace LANVOTIA.Tests
                 root = root.Parent;
             }
             Root = root.FullName;
-            var data = XDocument.Load(Path.Combine(Root, "001_ExgMailbox/src/Websites/LANVOTIA/App_Data/Data.xml"));
+            var data = XDocument.Load(Path.Combine(Root, "src/Websites/LANVOTIA/App_Data/Data.xml"));
             var today = DateTime.Today;
             data.Root.Add(Sample("eth0", today, 10), Sample("eth1", today, 5), Sample("eth0", today.AddDays(1 - today.Day).AddMonths(-1), 40));
             var mailbox = new XElement(data.Root.Descendants("Mailbox").First());
