@@ -49,10 +49,10 @@ namespace ASP {
         }
     }
 
-    ((HC.Web.Models.Shared.TemplateModel)(Model)).Title = HC.Web.Common.Localizer.T(Html, "invoice-details", "ItemDetails") + " for '" + invoiceItemType + "'";
+    Model.Title = HC.Web.Common.Localizer.T(Html, "invoice-details", "ItemDetails") + " for '" + invoiceItemType + "'";
 
-    var applicationPath = "GetInvoiceItemDetails";
-    ((HC.Web.Models.Shared.TemplateModel)(Model)).BredCrums = HC.Web.Common.BillingBCManager.GetBC(applicationPath, false);
+    var actionName = "GetInvoiceItemDetails";
+    Model.BredCrums = HC.Web.Common.BillingBCManager.GetBC(actionName, false);
 
     HC.Web.Models.User.BillingProfileModel billingProfile = (HC.Web.Models.User.BillingProfileModel)ViewBag.billingProfiledetail;
 
@@ -212,7 +212,7 @@ Write(SharedHelpers.RenderDetailRow(HC.Web.Common.Localizer.T(Html, "invoice-det
 #line hidden
             
             #line 97 "..\..\Views\Invoice\GetInvoiceItemDetails.cshtml"
-                                       Write(Convert.ToDecimal(taxAmount).ToHCDecimalFormat());
+                                       Write(taxAmount.ToHCDecimalFormat());
 
 #line default
 #line hidden

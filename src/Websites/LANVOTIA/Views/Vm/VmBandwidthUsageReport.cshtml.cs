@@ -33,8 +33,8 @@ WriteLiteral("\r\n\r\n");
    double resourceTotalConsumption = 0;
    if (VmResourceUsagedetailList != null && VmResourceUsagedetailList.Count > 0)
    {
-       List<DailyUsageModel> SxList = VmResourceUsagedetailList.FirstOrDefault().Usage;
-       if (SxList != null && flag == "2")
+       List<DailyUsageModel> firstResourceUsage = VmResourceUsagedetailList.FirstOrDefault().Usage;
+       if (firstResourceUsage != null && flag == "2")
        {
            resourceTotalConsumption = VmResourceUsagedetailList.Sum(r => r.Usage[0].Count);
            activeM = " active";
